@@ -28,9 +28,9 @@ namespace BELRALIN
         public static byte[] ModifyImageWaterMarkInfo(byte[] buf)
         {
             // Writes the tag into the caller's array in place and returns that array, or null
-            // without a marker.
+            // without a marker at 4 or later, where the tag fits before it.
             int nIndex = GetStartIndex(buf);
-            if (nIndex <= 0)
+            if (nIndex <= 0 || nIndex < 4)
                 return null;
             buf[nIndex - 4] = 0x43;
             buf[nIndex - 3] = 0x43;

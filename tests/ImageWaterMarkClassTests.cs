@@ -26,8 +26,9 @@ namespace BELRALIN
             buf[4] = 0;
             Check("changed tag", !TestImageIsVaild(buf));
 
-            // No FF C0 pair; a marker at 0.
-            byte[][] untaggable = { new byte[] { 0xc0, 0xff, 0xd8, 0, 0, 0xff }, new byte[] { 0xff, 0xc0, 0, 0, 0, 0 } };
+            // No FF C0 pair; a marker at 0; one at 2, too early for the tag.
+            byte[][] untaggable = { new byte[] { 0xc0, 0xff, 0xd8, 0, 0, 0xff }, new byte[] { 0xff, 0xc0, 0, 0, 0, 0 },
+                new byte[] { 0xff, 0xd8, 0xff, 0xc0, 0, 0x11 } };
             foreach (byte[] b in untaggable)
                 Check("untaggable " + BitConverter.ToString(b), ModifyImageWaterMarkInfo(b) == null && !TestImageIsVaild(b));
 
