@@ -30,7 +30,7 @@ namespace BELRALIN
             // Writes the tag into the caller's array in place and returns that array, or null
             // without a marker at 4 or later, where the tag fits before it.
             int nIndex = GetStartIndex(buf);
-            if (nIndex <= 0 || nIndex < 4)
+            if (nIndex < 4)
                 return null;
             buf[nIndex - 4] = 0x43;
             buf[nIndex - 3] = 0x43;
@@ -43,7 +43,7 @@ namespace BELRALIN
         {
             int nIndex = GetStartIndex(buf);
             // Below 4, the tag cannot fit before the marker.
-            if (nIndex <= 0 || nIndex < 4)
+            if (nIndex < 4)
                 return false;
             if (buf[nIndex - 4] == 0x43 && buf[nIndex - 3] == 0x43 && buf[nIndex - 2] == 0x49 &&
                 buf[nIndex - 1] == 0x52)
